@@ -4,7 +4,6 @@ using log4net;
 using log4net.Config;
 using Logbook.Code.Controller.Extentions;
 using Logbook.Code.Controller.Entities;
-using MdbStore.Entities;
 using MdbStore.Readers;
 
 namespace Logbook.Code.Controller

@@ -165,10 +165,10 @@ namespace Logbook.Code.Controller
             var time0 = 0.0;
             foreach (var segment in Segments)
             {
-                var ppO2 = Calculations.PPO2(segment.DepthPressure, segment.O2 / 100.0);
+                var ppO2 = View.GraphBusinessLayer.DiveCalcs.From(segment.O2 / 100.0, segment.DepthPressure);
                 // DeltaCns gets the partial pressure divided by 1000, together with the header's
                 // StoreFrequency.
-                var cns = Calculations.DeltaCns(ppO2 / 1000, DiveHeader.StoreFrequency);
+                var cns = View.GraphBusinessLayer.DiveCalcs.DeltaCns(ppO2 / 1000, DiveHeader.StoreFrequency);
                 // GasMix must be a valid zero-based index into the mixes, in the order
                 // GasmixReader returns them, or this throws.
                 var tankVolume = GasBlock[segment.GasMix].TankSize;

@@ -163,7 +163,7 @@ namespace Logbook.Code.View
           double temp = point.Y;
           _msg = string.Format(Program.Language.GetValue("temperature:") + " {0:0.0} {1}", temp, units);
           _msg += Environment.NewLine;
-          _msg += string.Format(Program.Language.GetValue("rtime:") + "rtime     : {0}:{1:00}", minutes, seconds);
+          _msg += string.Format(Program.Language.GetValue("rtime:") + "     : {0}:{1:00}", minutes, seconds);
           break;
         case Yaxis.RMV:
           double rmv = point.Y;

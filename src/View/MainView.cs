@@ -407,7 +407,7 @@ namespace Logbook.Code.View
             // The trash is added last, so it is always the second root node and Nodes[0] is always
             // the login-user node.
             tvInformationWindow.Nodes.Add(trashNod);
-            
+            tvState.RestoreTreeView(tvInformationWindow, "");
             // When nothing is selected, the login-user root is selected and the lower info pane is
             // collapsed, as a click on that node does.
             if (tvInformationWindow.SelectedNode == null)
@@ -711,7 +711,7 @@ namespace Logbook.Code.View
             if (ofd.ShowDialog() == DialogResult.OK)
             {
                 ResourcesLocation.DataBaseName = Path.GetFileName(ofd.FileName);
-                ResourcesLocation.DataBasePath = Path.GetDirectoryName(ofd.FileName) + "\\";
+                ResourcesLocation.DataBasePath = Path.GetDirectoryName(ofd.FileName) + Path.DirectorySeparatorChar;
                 LoginScreen();
                 tvInformationWindow.Nodes.Clear();
                 UserInformationPanel = null;

@@ -23,8 +23,8 @@ namespace Logbook.Code.View.GraphBusinessLayer
                 return new DataPoint<DateTime>()
                 {
                     Value = time,
-                    Label = "dd-mm-yyyy",
-                    Format = "dd-mm-yyyy"
+                    Label = "dd-MM-yyyy",
+                    Format = "dd-MM-yyyy"
                 };
             }
             else
@@ -32,8 +32,8 @@ namespace Logbook.Code.View.GraphBusinessLayer
                 return new DataPoint<DateTime>()
                 {
                     Value = time,
-                    Label = "mm-dd-yyyy",
-                    Format = "mm-dd-yyyy"
+                    Label = "MM-dd-yyyy",
+                    Format = "MM-dd-yyyy"
                 };
             }
         }

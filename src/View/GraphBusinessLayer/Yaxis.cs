@@ -1,4 +1,3 @@
-using Logbook.Code.View.Controls;
 using ZedGraph;
 
 namespace Logbook.Code.View.GraphBusinessLayer
