@@ -85,6 +85,7 @@ namespace Logbook.Code.View
       this.Controls.Add(this.listFiles);
       this.Controls.Add(this.labelFiles);
       this.Controls.Add(this.label1);
+      this.BackColor = System.Drawing.SystemColors.Control;
       this.Name = "AtomicFlashPanel";
       this.Size = new System.Drawing.Size(735, 448);
       this.ResumeLayout(false);

@@ -47,6 +47,7 @@ namespace Logbook.Code.View
       this.Controls.Add(this.lbDives);
       this.Controls.Add(this.btnDownload);
       this.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.BackColor = System.Drawing.SystemColors.Control;
       this.Name = "DownloadDivesPanel";
       this.Size = new System.Drawing.Size(735, 448);
       this.ResumeLayout(false);

@@ -242,6 +242,7 @@ namespace Logbook.Code.View
       this.Controls.Add(this.dgvProfile);
       this.Controls.Add(this.dgvGas);
       this.Controls.Add(this.tlpDetails);
+      this.BackColor = System.Drawing.SystemColors.Control;
       this.Name = "ProfileInformationPanel";
       this.Size = new System.Drawing.Size(735, 500);
       this.tlpDetails.ResumeLayout(false);

@@ -49,6 +49,7 @@ namespace Logbook.Code.View
       this.Controls.Add(this.lblInfo);
       this.Controls.Add(this.lblHeading);
       this.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.BackColor = System.Drawing.SystemColors.Control;
       this.Name = "SerialInformationPanel";
       this.Size = new System.Drawing.Size(735, 200);
       this.ResumeLayout(false);

@@ -24,8 +24,7 @@ namespace Logbook.Tests
         private static long StoreDive()
         {
             CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
-            ResourcesLocation.DataBasePath = TestDatabase.NewFolder();
-            Program.Language = new Localization.Languages(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "language") + Path.DirectorySeparatorChar);
+            TestDatabase.UseNew();
             var header = new CobaltDiveHeader { Username = "Anna", SerialNummer = "12345", DiveNumber = 1, DiveStartTime = new DateTime(2020, 5, 1, 10, 0, 0), BirthData = new DateTime(1980, 1, 1), StoreFrequency = 30, SurfPressure = 1000 };
             var mixes = new List<CobaltGasMix> { new CobaltGasMix { FO2 = 32, TankSize = 80, TankPressure = 3000 } };
             var samples = Enumerable.Range(0, 2).Select(i => new CobaltDiveDataPoints { DepthPressure = 2013, O2 = 32, Temperature = 68, GasPressure = 3000 }).ToList();

@@ -10,8 +10,7 @@ namespace Logbook.Tests
     {
         private static DownloadDivesPanel NewPanel(string device)
         {
-            ResourcesLocation.DataBasePath = TestDatabase.NewFolder();
-            Program.Language = new Localization.Languages(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "language") + Path.DirectorySeparatorChar);
+            TestDatabase.UseNew();
             Environment.SetEnvironmentVariable("COBALT_DEVICE", device);
             return new DownloadDivesPanel(1);
         }

@@ -72,5 +72,53 @@ namespace Logbook.Tests
                 Assert.Equal("Ann", login.UserName);
             }
         }
+        [Fact]
+        public void SelectedDiveIsSelectedAgainAfterTheTreeIsRebuilt()
+        {
+            TestDatabase.UseNew();
+            TestDatabase.StoreDive("Anna", 1, new System.DateTime(2020, 5, 1, 10, 0, 0));
+            var diveId = TestDatabase.StoreDive("Anna", 2, new System.DateTime(2020, 5, 2, 10, 0, 0));
+            using (var view = new MainView())
+            {
+                typeof(MainView).GetField("_currentUserId", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(view, 1L);
+                var fillTreeView = typeof(MainView).GetMethod("FillTreeView", BindingFlags.NonPublic | BindingFlags.Instance);
+                var tree = (TreeView)typeof(MainView).GetField("tvInformationWindow", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+                fillTreeView.Invoke(view, null);
+
+                tree.Nodes[0].Nodes[0].Nodes[0].Expand();
+                tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0].Nodes[1];
+                fillTreeView.Invoke(view, null);
+
+                Assert.Equal(diveId, ((SmallType)((NodeSpecification)tree.SelectedNode.Tag).Data).Id);
+                Assert.True(tree.Nodes[0].Nodes[0].Nodes[0].IsExpanded);
+            }
+        }
+
+        [Fact]
+        public void DiveGoesToTheTrashAndBack()
+        {
+            TestDatabase.UseNew();
+            var diveId = TestDatabase.StoreDive("Anna", 1, new System.DateTime(2020, 5, 1, 10, 0, 0));
+
+            new UpdateDiveAsDeletedReader(diveId, 1, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType).ExecuteUpdate();
+            Assert.True(AllDivesRepository.AllDiveHeaders(1).Single().IsViewDeleted);
+
+            new UpdateDiveAsDeletedReader(diveId, 0, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType).ExecuteUpdate();
+            Assert.False(AllDivesRepository.AllDiveHeaders(1).Single().IsViewDeleted);
+        }
+
+        [Fact]
+        public void EmptyingTheTrashRemovesTheDiveWithItsSamplesOnly()
+        {
+            TestDatabase.UseNew();
+            var diveId = TestDatabase.StoreDive("Anna", 1, new System.DateTime(2020, 5, 1, 10, 0, 0));
+            var otherId = TestDatabase.StoreDive("Anna", 2, new System.DateTime(2020, 5, 2, 10, 0, 0));
+
+            new DeleteDiveReader(diveId, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType).ExecuteInsert();
+
+            Assert.Equal(otherId, AllDivesRepository.AllDiveHeaders(1).Single().Id);
+            Assert.Empty(ProfileInformation.SegmentsFromDiveId(diveId));
+            Assert.Single(ProfileInformation.SegmentsFromDiveId(otherId));
+        }
     }
 }

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using MdbStore.DTO;
+using MdbStore.Updaters;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -30,6 +33,14 @@ namespace Logbook.Tests
             ResourcesLocation.DataBasePath = NewFolder();
             ResourcesLocation.DataBaseName = "Cobalt.mdb";
             Program.Language = new Localization.Languages(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "language") + Path.DirectorySeparatorChar);
+        }
+
+        /// <summary>Stores a dive of login 1 with one sample; returns its id.</summary>
+        public static long StoreDive(string computerUserName, ushort diveNumber, DateTime start)
+        {
+            var header = new CobaltDiveHeader { Username = computerUserName, SerialNummer = "12345", DiveNumber = diveNumber, DiveStartTime = start, BirthData = start };
+            var samples = new List<CobaltDiveDataPoints> { new CobaltDiveDataPoints { DepthPressure = 2013 } };
+            return new InsertDiveReader(1, header, new List<CobaltGasMix>(), samples, new List<CobaltSwitch>(), ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType).ExecuteInsert();
         }
     }
 }

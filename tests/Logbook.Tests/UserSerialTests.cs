@@ -1,30 +1,19 @@
 using System;
-using System.Collections.Generic;
-using System.IO;
 using Logbook.Code.Controller;
 using Logbook.Code.View;
-using MdbStore.DTO;
-using MdbStore.Updaters;
 using Xunit;
 
 namespace Logbook.Tests
 {
     public class UserSerialTests
     {
-        private static void StoreDive(string computerUserName, ushort diveNumber, DateTime start)
-        {
-            var header = new CobaltDiveHeader { Username = computerUserName, SerialNummer = "12345", DiveNumber = diveNumber, DiveStartTime = start, BirthData = start };
-            new InsertDiveReader(1, header, new List<CobaltGasMix>(), new List<CobaltDiveDataPoints>(), new List<CobaltSwitch>(), ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType).ExecuteInsert();
-        }
-
         [Fact]
         public void UserAndSerialPanelsDescribeTheNewestDive()
         {
-            ResourcesLocation.DataBasePath = TestDatabase.NewFolder();
-            Program.Language = new Localization.Languages(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "language") + Path.DirectorySeparatorChar);
-            StoreDive("Anna", 2, new DateTime(2020, 5, 2, 10, 0, 0));
-            StoreDive("Anna", 1, new DateTime(2020, 5, 1, 10, 0, 0));
-            StoreDive("Ben", 7, new DateTime(2021, 1, 1, 9, 0, 0));
+            TestDatabase.UseNew();
+            TestDatabase.StoreDive("Anna", 2, new DateTime(2020, 5, 2, 10, 0, 0));
+            TestDatabase.StoreDive("Anna", 1, new DateTime(2020, 5, 1, 10, 0, 0));
+            TestDatabase.StoreDive("Ben", 7, new DateTime(2021, 1, 1, 9, 0, 0));
 
             var anna = User.Retrieve(1, "Anna");
             var ben = User.Retrieve(1, "Ben");

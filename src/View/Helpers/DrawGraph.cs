@@ -54,7 +54,8 @@ namespace Logbook.Code.Common
             foreach (var segment in segments)
             {
                 // As in ProfileInformation.DetailProfile: ppO2 in mbar, and the rates taken against
-                // the previous sample, all zero before the first.
+                // the previous sample, all zero before the first. CNS is summed, so its curve shows
+                // the loading reached.
                 var ppO2 = DiveCalcs.From(segment.O2 / 100.0, segment.DepthPressure);
                 cns += DiveCalcs.DeltaCns(ppO2 / 1000, header.StoreFrequency);
                 var tank = gasBlock[segment.GasMix];
@@ -83,12 +84,13 @@ namespace Logbook.Code.Common
             _pane.YAxis.Title.Text += " (" + depthUnit.Label + ")";
             var depth = _pane.AddCurve(Program.Language.GetValue("Depth"), profile, Color.Blue, SymbolType.None);
             depth.Tag = Yaxis.Depth;
-            depth.YAxisIndex = 0;
             foreach (var gas in profile.Gdslist)
             {
                 _pane.GraphObjList.Add(new TextObj(gas.Name, gas.Time, gas.Depth, CoordType.AxisXYScale, AlignH.Left, AlignV.Top));
             }
 
+            // Every item gets an axis, hidden unless selected, so the items' indexes 1 to 7 are
+            // their axes' places after the depth axis.
             foreach (var item in YaxisConfiguration.Items)
             {
                 item.currentUnits = UnitsUsed.CurrentUnits(header.Units, item.unitondc);
