@@ -75,7 +75,7 @@ namespace Logbook.Code.View
             // btnDelete
             // 
             this.btnDelete.Location = new System.Drawing.Point(294, 10);
-            this.btnDelete.Size = new System.Drawing.Size(90, 25);
+            this.btnDelete.Size = new System.Drawing.Size(120, 25);
             this.btnDelete.TabIndex = 4;
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
             // 
@@ -83,7 +83,7 @@ namespace Logbook.Code.View
             // 
             this.lblMessage.ForeColor = System.Drawing.Color.DarkRed;
             this.lblMessage.Location = new System.Drawing.Point(12, 100);
-            this.lblMessage.Size = new System.Drawing.Size(372, 20);
+            this.lblMessage.Size = new System.Drawing.Size(402, 20);
             // 
             // grpNewUser
             // 
@@ -93,7 +93,7 @@ namespace Logbook.Code.View
             this.grpNewUser.Controls.Add(this.txtNewPassword);
             this.grpNewUser.Controls.Add(this.btnAdd);
             this.grpNewUser.Location = new System.Drawing.Point(12, 125);
-            this.grpNewUser.Size = new System.Drawing.Size(372, 110);
+            this.grpNewUser.Size = new System.Drawing.Size(402, 110);
             // 
             // lblNewName
             // 
@@ -129,7 +129,7 @@ namespace Logbook.Code.View
             // 
             this.AcceptButton = this.btnLogin;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(396, 247);
+            this.ClientSize = new System.Drawing.Size(426, 247);
             this.Controls.Add(this.lblUser);
             this.Controls.Add(this.cbUsers);
             this.Controls.Add(this.lblPassword);

@@ -70,6 +70,21 @@ namespace Logbook.Code.View
     public ProfileInformationPanel()
     {
       InitializeComponent();
+      Program.Language.PropertyChanged += UpdateLanguages;
+    }
+
+    /// <summary>
+    /// Shows the same dive again, so that its texts and column titles take the new language.
+    /// </summary>
+    private void UpdateLanguages(object o, PropertyChangedEventArgs e)
+    {
+      if (_metaDataProfile == null)
+        return;
+      dgvProfile.DataSource = null;
+      dgvGas.DataSource = null;
+      ProfileCollection = _profileCollection;
+      AvailableGasBlock = _availableGasBlock;
+      MetaDataProfile = _metaDataProfile;
     }
 
     #region Private methods

@@ -95,14 +95,14 @@ namespace Logbook.Code.Common
             {
                 item.currentUnits = UnitsUsed.CurrentUnits(header.Units, item.unitondc);
                 var units = item.currentUnits == Controller.Enumerations.Units.Metric ? item.MetricUnitsText : item.ImperialUnitsText;
-                var axis = _pane.YAxisList[_pane.AddYAxis(item.name + " " + units)];
+                var axis = _pane.YAxisList[_pane.AddYAxis(Program.Language.GetValue(item.name) + " " + units)];
                 axis.IsVisible = item.selected;
                 axis.Color = item.color;
                 axis.Title.FontSpec.FontColor = item.color;
                 axis.Scale.FontSpec.FontColor = item.color;
                 if (!item.selected)
                     continue;
-                var curve = _pane.AddCurve(item.name, new ProfileGraph(profile) { YType = item.type }, item.color, item.symbolType);
+                var curve = _pane.AddCurve(Program.Language.GetValue(item.name), new ProfileGraph(profile) { YType = item.type }, item.color, item.symbolType);
                 curve.Tag = item.type;
                 curve.YAxisIndex = item.index;
             }

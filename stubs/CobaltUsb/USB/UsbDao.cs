@@ -10,6 +10,11 @@ namespace CobaltUsb.USB
     {
         private const int BlockSize = 256;
 
+        /// <summary>
+        /// How long erasing takes, so that the progress of a flash can be seen.
+        /// </summary>
+        private const int EraseMilliseconds = 500;
+
         public static readonly FlashState UsbProgress = new FlashState();
 
         /// <summary>
@@ -37,6 +42,7 @@ namespace CobaltUsb.USB
             UsbProgress.TotalBytes = data.Length;
             UsbProgress.CurrentBytes = 0;
             UsbProgress.State = FlashPhases.Erasing;
+            System.Threading.Thread.Sleep(EraseMilliseconds);
             using (var device = File.Create(firmware))
             {
                 UsbProgress.State = FlashPhases.Writing;
