@@ -1,11 +1,10 @@
 using System;
-using System.Windows.Forms;
 using Logbook.Code.Controller.Entities;
 using Logbook.Code.DiveCalculations;
 
 namespace Logbook.Code.View
 {
-  public partial class SerialInformationPanel : UserControl
+  public class SerialInformationPanel : InformationPanel
   {
     private DiveHeader _serialHeader;
     public DiveHeader SerialHeader
@@ -24,11 +23,6 @@ namespace Logbook.Code.View
           Program.Language.GetValue("LastDiveNumber") + " " + value.DiveNumber + "\n" +
           Program.Language.GetValue("LastDiveStart") + " " + Convert.ToString(conv.FormatDateTime(value.DiveStartTime));
       }
-    }
-
-    public SerialInformationPanel()
-    {
-      InitializeComponent();
     }
   }
 }

@@ -1,9 +1,8 @@
-using System.Windows.Forms;
 using Logbook.Code.Controller.Entities;
 
 namespace Logbook.Code.View
 {
-  public partial class UserInformationPanel : UserControl
+  public class UserInformationPanel : InformationPanel
   {
     private UserInformation _userInformation;
     public UserInformation UserInformation
@@ -16,7 +15,7 @@ namespace Logbook.Code.View
         lblInfo.Text =
           Program.Language.GetValue("ContactInformation") + " " + value.ContactInformation + "\n" +
           Program.Language.GetValue("BirthDate") + " " + value.BirthDate.ToShortDateString() + "\n" +
-          Program.Language.GetValue("Gender") + " " + Program.Language.GetValue(value.Gender == 0 ? "Male" : "Female") + "\n" +
+          Program.Language.GetValue("Gender") + " " + value.Gender + "\n" +
           Program.Language.GetValue("NumberOfDives") + " " + value.NumberOfDives;
       }
     }
@@ -25,11 +24,6 @@ namespace Logbook.Code.View
     {
       get { return lblHeading.Text; }
       set { lblHeading.Text = value; }
-    }
-
-    public UserInformationPanel()
-    {
-      InitializeComponent();
     }
   }
 }

@@ -1,6 +1,6 @@
 namespace Logbook.Code.View
 {
-  partial class UserInformationPanel
+  partial class InformationPanel
   {
     private System.ComponentModel.IContainer components = null;
 
@@ -42,7 +42,7 @@ namespace Logbook.Code.View
       this.lblHeading.TabIndex = 0;
       this.lblHeading.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
       // 
-      // UserInformationPanel
+      // InformationPanel
       // 
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -50,14 +50,14 @@ namespace Logbook.Code.View
       this.Controls.Add(this.lblHeading);
       this.Dock = System.Windows.Forms.DockStyle.Fill;
       this.BackColor = System.Drawing.SystemColors.Control;
-      this.Name = "UserInformationPanel";
+      this.Name = "InformationPanel";
       this.Size = new System.Drawing.Size(735, 200);
       this.ResumeLayout(false);
     }
 
     #endregion
 
-    private System.Windows.Forms.Label lblInfo;
-    private System.Windows.Forms.Label lblHeading;
+    internal System.Windows.Forms.Label lblInfo;
+    internal System.Windows.Forms.Label lblHeading;
   }
 }
