@@ -33,7 +33,7 @@ namespace Logbook.Code.View.Helpers
         }
 
         /// <summary>
-        /// Throws when the mail program reports a failure; a mail the user cancels is none.
+        /// Throws on any code other than success that the mail program returns.
         /// </summary>
         public void SendMailPopup(string subject, string body)
         {
