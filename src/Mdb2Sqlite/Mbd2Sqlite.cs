@@ -17,7 +17,8 @@ namespace Mdb2Sqlite
         private const string DateFormat = "%Y-%m-%d %H:%M:%S";
 
         /// <summary>
-        /// Writes path + name with .db in place of .mdb, replacing a file that is there. The tables
+        /// Writes path + name with .db in place of .mdb, replacing a file that is there once the
+        /// Access file has been read; when it cannot be read, the call throws and the .db stays. The tables
         /// come from mdb-schema's mysql dialect: AutoNumber becomes INTEGER PRIMARY KEY AUTOINCREMENT
         /// and float DOUBLE, so Mono.Data.Sqlite reads doubles, booleans and dates back as such.
         /// Rows come from mdb-export as CSV with ISO dates; every value is bound as text and the
@@ -27,11 +28,15 @@ namespace Mdb2Sqlite
         {
             string mdb = path + name;
             string db = path + Path.ChangeExtension(name, ".db");
-            File.Delete(db);
 
             string schema = Run("mdb-schema", "--no-indexes --no-relations \"" + mdb + "\" mysql");
             schema = Regex.Replace(schema, @"\w+ not null auto_increment unique", "INTEGER PRIMARY KEY AUTOINCREMENT");
             schema = Regex.Replace(schema, @"\tfloat\b", "\tDOUBLE");
+            var tables = Run("mdb-tables", "-1 \"" + mdb + "\"").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries)
+                .Select(table => new { Name = table, Rows = ParseCsv(Run("mdb-export", "-D \"" + DateFormat + "\" -T \"" + DateFormat + "\" \"" + mdb + "\" \"" + table + "\"")) })
+                .ToList();
+            // Replaced only now that the Access file has been read in full.
+            File.Delete(db);
 
             using (var connection = new SqliteConnection("Data Source=" + db + ";Version=3"))
             {
@@ -41,11 +46,11 @@ namespace Mdb2Sqlite
                     using (var command = new SqliteCommand(schema, connection))
                         command.ExecuteNonQuery();
 
-                    foreach (string table in Run("mdb-tables", "-1 \"" + mdb + "\"").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
+                    foreach (var table in tables)
                     {
-                        List<List<object>> rows = ParseCsv(Run("mdb-export", "-D \"" + DateFormat + "\" -T \"" + DateFormat + "\" \"" + mdb + "\" \"" + table + "\""));
+                        List<List<object>> rows = table.Rows;
                         var columns = rows[0];
-                        string sql = "INSERT INTO `" + table + "` (" + string.Join(",", columns.Select(c => "`" + c + "`")) +
+                        string sql = "INSERT INTO `" + table.Name + "` (" + string.Join(",", columns.Select(c => "`" + c + "`")) +
                                      ") VALUES (" + string.Join(",", columns.Select((c, i) => "@p" + i)) + ")";
                         foreach (var row in rows.Skip(1))
                         {

@@ -36,7 +36,7 @@ namespace Logbook.Code.View
       this.label1.Name = "label1";
       this.label1.Size = new System.Drawing.Size(735, 36);
       this.label1.TabIndex = 0;
-      this.label1.Text = "Flash the Cobalt";
+      this.label1.Text = "Flash the dive computer";
       this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
       // 
       // labelFiles

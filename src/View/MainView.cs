@@ -648,7 +648,7 @@ namespace Logbook.Code.View
 
             if (DownloadDivesPanel == null)
             {
-                // The download panel is created once. Its PropertyChanged event rebuilds the tree
+                // The download panel is created once per login. Its PropertyChanged event rebuilds the tree
                 // so new dives show up.
                 DownloadDivesPanel = new DownloadDivesPanel(CurrentUserId);
                 DownloadDivesPanel.PropertyChanged += test;
@@ -682,6 +682,7 @@ namespace Logbook.Code.View
                 CurrentUserName = login.UserName;
                 tvInformationWindow.Nodes.Clear();
                 UserInformationPanel = null;
+                DownloadDivesPanel = null;
                 panelInfo.Controls.Clear();
 
                 FillTreeView();
@@ -715,6 +716,8 @@ namespace Logbook.Code.View
                 LoginScreen();
                 tvInformationWindow.Nodes.Clear();
                 UserInformationPanel = null;
+                panelGraph.Controls.Remove(DownloadDivesPanel);
+                DownloadDivesPanel = null;
                 panelInfo.Controls.Clear();
 
                 FillTreeView();
@@ -1028,7 +1031,15 @@ namespace Logbook.Code.View
 
         private void convertDbToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Mdb2Sqlite.Mbd2Sqlite.mdb2sqlite(ResourcesLocation.DataBasePath, ResourcesLocation.DataBaseName);
+            try
+            {
+                Mdb2Sqlite.Mbd2Sqlite.mdb2sqlite(ResourcesLocation.DataBasePath, ResourcesLocation.DataBaseName);
+            }
+            catch (Exception ex)
+            {
+                Program.log.Error("Convert Db", ex);
+                MessageBox.Show(Program.Language.GetValue("CanNotConvertDb") + ex.Message, Program.Language.GetValue("ProgramTitle"));
+            }
         }
 
         private void helpToolStripMenuItem1_Click(object sender, EventArgs e)

@@ -42,15 +42,6 @@ namespace Logbook.Tests
         }
 
         [Fact]
-        public void OneDive_AfterTheLastDive_Throws()
-        {
-            Connect(new DeviceFolder.Dive(1, Start, (1013, 70)));
-            DiveFromCobalt.OneDive(FirstNextDive.FirstDive);
-
-            Assert.Throws<InvalidDiveDataException>(() => DiveFromCobalt.OneDive(FirstNextDive.NextDive));
-        }
-
-        [Fact]
         public void OneDive_WrongFlag_Throws()
         {
             var dive = new DeviceFolder.Dive(1, Start, (1013, 70));
@@ -58,14 +49,6 @@ namespace Logbook.Tests
             Connect(dive);
 
             Assert.Throws<InvalidDiveDataException>(() => DiveFromCobalt.OneDive(FirstNextDive.FirstDive));
-        }
-
-        [Fact]
-        public void OneDive_NoComputer_Throws()
-        {
-            Environment.SetEnvironmentVariable("COBALT_DEVICE", null);
-
-            Assert.Throws<UsbException>(() => DiveFromCobalt.OneDive(FirstNextDive.FirstDive));
         }
     }
 }

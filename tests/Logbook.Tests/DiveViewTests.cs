@@ -19,13 +19,13 @@ namespace Logbook.Tests
         /// <summary>
         /// A fresh logbook with one dive of two samples 30 s apart at 10 m (2013 mbar over a
         /// surface of 1000 mbar), 68 °F, 3000 psi, on 32 % oxygen. Numbers are written in the
-        /// invariant culture, as the expected texts are.
+        /// invariant culture, as the expected texts are. units is the dive computer's Units header.
         /// </summary>
-        private static long StoreDive()
+        private static long StoreDive(byte units = 0)
         {
             CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
             TestDatabase.UseNew();
-            var header = new CobaltDiveHeader { Username = "Anna", SerialNummer = "12345", DiveNumber = 1, DiveStartTime = new DateTime(2020, 5, 1, 10, 0, 0), BirthData = new DateTime(1980, 1, 1), StoreFrequency = 30, SurfPressure = 1000 };
+            var header = new CobaltDiveHeader { Username = "Anna", SerialNummer = "12345", DiveNumber = 1, DiveStartTime = new DateTime(2020, 5, 1, 10, 0, 0), BirthData = new DateTime(1980, 1, 1), StoreFrequency = 30, SurfPressure = 1000, Units = units };
             var mixes = new List<CobaltGasMix> { new CobaltGasMix { FO2 = 32, TankSize = 80, TankPressure = 3000 } };
             var samples = Enumerable.Range(0, 2).Select(i => new CobaltDiveDataPoints { DepthPressure = 2013, O2 = 32, Temperature = 68, GasPressure = 3000 }).ToList();
             return new InsertDiveReader(1, header, mixes, samples, new List<CobaltSwitch>(), ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType).ExecuteInsert();
@@ -47,6 +47,19 @@ namespace Logbook.Tests
             Assert.Equal("32%", first.GasName);
             Assert.Equal(tankPressure, first.TankPressure);
             Assert.Equal(date, ProfileInformation.DiveMetaData().Date);
+        }
+
+        [Fact]
+        public void As_on_the_dive_computer_takes_each_kind_from_its_own_bit()
+        {
+            var diveId = StoreDive(1);
+            Settings.Default.GlobalUnit = 2;
+
+            ProfileInformation.Init(1, diveId);
+            var first = ProfileInformation.DetailProfile().items[0];
+
+            Assert.Equal("3000 Psi", first.TankPressure);
+            Assert.Equal("10.0 m", first.Depth);
         }
 
         [Fact]

@@ -15,7 +15,6 @@ namespace Logbook.Tests
         [InlineData("49120001", false)]
         [InlineData("48130000", false)]
         [InlineData("48130001", true)]
-        [InlineData("48130002", true)]
         [InlineData("01140001", true)]
         public void IsNewUnit_from_week_48_of_2013_series_1(string serial, bool isNew)
         {

@@ -2,11 +2,11 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-[assembly: AssemblyTitle("Cobalt-Logbook")]
-[assembly: AssemblyDescription("Dive logbook: downloads, shows and keeps the dives of the Cobalt dive computer.")]
-[assembly: AssemblyCompany("BrilaNo")]
-[assembly: AssemblyProduct("Cobalt-Logbook")]
-[assembly: AssemblyCopyright("Copyright © BrilaNo")]
+[assembly: AssemblyTitle("Dive Logbook")]
+[assembly: AssemblyDescription("Dive logbook: downloads, shows and keeps the dives of the dive computer.")]
+[assembly: AssemblyCompany("")]
+[assembly: AssemblyProduct("Dive Logbook")]
+[assembly: AssemblyCopyright("Copyright © the Dive Logbook developers")]
 [assembly: ComVisible(false)]
 [assembly: AssemblyVersion("1.0.0.0")]
 [assembly: AssemblyFileVersion("1.0.0.0")]

@@ -17,9 +17,9 @@ namespace Logbook.Code.View.GraphBusinessLayer
                 case Controller.Enumerations.Units.Imperial:
                     return Controller.Enumerations.Units.Imperial;
                 case Controller.Enumerations.Units.AsOnDiveComputer:
-                    // Metric only when every bit of dcunits is also set in unitOnDC, so a dcunits
-                    // of zero always gives metric.
-                    if (((byte)unitOnDC & dcunits) == dcunits)
+                    // Metric when the bit of unitOnDC is not set in dcunits, so a dcunits of zero
+                    // always gives metric.
+                    if (((byte)unitOnDC & dcunits) == 0)
                     {
                         return Controller.Enumerations.Units.Metric;
                     }
