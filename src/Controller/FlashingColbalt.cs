@@ -28,14 +28,12 @@ namespace Logbook.Code.Controller
         }
         
         /// <summary>
-        /// A second Start while a flash is running is not queued: it raises a "Fail" event at once.
-        /// FileToFlash is replaced before the busy check, so this happens even when the start is
-        /// refused.
+        /// A second Start while a flash is running is not queued: it raises a "Fail" event at once
+        /// and leaves FileToFlash to the running flash.
         /// </summary>
         public void Start (HexFileInfo HexFile)
         {
-            FileToFlash = HexFile;
-            if ( !_bw.IsBusy ) _bw.RunWorkerAsync ();
+            if ( !_bw.IsBusy ) { FileToFlash = HexFile; _bw.RunWorkerAsync (); }
             else OnRaiseCustomEvent ( new FlashingEventArgs (false, "Fail") );
         }
 
@@ -45,7 +43,7 @@ namespace Logbook.Code.Controller
 
             try
             {
-                using (FileStream fs = new FileStream (fileToFlash, FileMode.Open))
+                using (FileStream fs = new FileStream (fileToFlash, FileMode.Open, FileAccess.Read))
                 {
                     Boolean success = UsbDao.FlashDiveComputer (fs);
                     fs.Close ();

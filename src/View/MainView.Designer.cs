@@ -447,7 +447,6 @@ namespace Logbook.Code.View
             // 
             this.toolStripSeparator6.Name = "toolStripSeparator6";
             this.toolStripSeparator6.Size = new System.Drawing.Size(6, 25);
-            this.toolStripSeparator6.Click += new System.EventHandler(this.flashTheCobaltToolStripMenuItem_Click);
             // 
             // tsMetric
             // 

@@ -390,9 +390,9 @@ namespace Logbook.Code.View
             // Second pass: it drops computer-user nodes that are left with no serial nodes. If all
             // of a user's dives are deleted, that user vanishes from the tree and the dives show
             // only under the trash.
-            foreach (TreeNode compNodeName in UserTreeNode.Nodes)
+            foreach (TreeNode compNodeName in UserTreeNode.Nodes.Cast<TreeNode>().ToList())
             {
-                foreach (TreeNode nodeSerial in compNodeName.Nodes)
+                foreach (TreeNode nodeSerial in compNodeName.Nodes.Cast<TreeNode>().ToList())
                 {
                     if (nodeSerial.Nodes.Count == 0)
                     {
@@ -779,15 +779,15 @@ namespace Logbook.Code.View
 
 
 
-            // A leftover .tmp copy is deleted first because File.Copy throws if the target exists.
-            if (File.Exists(zipDir + zipCurrentDbName + ".tmp"))
-            {
-                File.Delete(zipDir + zipCurrentDbName + ".tmp");
-            }
-            File.Copy((zipDir + zipCurrentDbName), (zipDir + zipCurrentDbName + ".tmp"));
-
             try
             {
+                // A leftover .tmp copy is deleted first because File.Copy throws if the target exists.
+                if (File.Exists(zipDir + zipCurrentDbName + ".tmp"))
+                {
+                    File.Delete(zipDir + zipCurrentDbName + ".tmp");
+                }
+                File.Copy((zipDir + zipCurrentDbName), (zipDir + zipCurrentDbName + ".tmp"));
+
                 using (var zipOutput = new ZipOutputStream(File.Create(zipDir + zipCurrentDbStripped + ".zip")))
                 {
                     string tmpFile = zipDir + zipCurrentDbStripped + (Program.DatabaseType == StoreType.NDsql ? ".db" : ".mdb");
@@ -801,7 +801,7 @@ namespace Logbook.Code.View
                     entry.DateTime = DateTime.Now;
                     zipOutput.PutNextEntry(entry);
 
-                    using (FileStream fs = File.OpenRead(tmpFile))
+                    using (FileStream fs = File.OpenRead(zipDir + zipCurrentDbName + ".tmp"))
                     {
                         int sourceBytes;
                         do
@@ -838,6 +838,7 @@ namespace Logbook.Code.View
             // the dive computer.
             Settings.Default.GlobalUnit = 0;
             Settings.Default.Save();
+            fillmenuUnits();
 
             // The tree is rebuilt before SelectedNode is read, and the panel for the selected node
             // is then redrawn in the new units.
@@ -873,6 +874,7 @@ namespace Logbook.Code.View
         {
             Settings.Default.GlobalUnit = 1;
             Settings.Default.Save();
+            fillmenuUnits();
 
             FillTreeView();
 
@@ -906,6 +908,7 @@ namespace Logbook.Code.View
         {
             Settings.Default.GlobalUnit = 2;
             Settings.Default.Save();
+            fillmenuUnits();
             
             var nodetype = (tvInformationWindow.SelectedNode.Tag as NodeSpecification).TypeOfNode;
 

@@ -6,6 +6,8 @@ using System.Linq;
 using Logbook.Code.Common;
 using Logbook.Code.Controller;
 using Logbook.Code.View.GraphBusinessLayer;
+using Logbook.Code.View.Helpers;
+using Sample = Logbook.Code.View.Helpers.Sample;
 using Logbook.Properties;
 using MdbStore.DTO;
 using MdbStore.Updaters;
@@ -78,6 +80,27 @@ namespace Logbook.Tests
             var stored = ProfileInformation.DiveMetaData();
             Assert.Equal("Ann", stored.Buddy[stored.SelectedBuddy]);
             Assert.Equal("Cold water", stored.Notes);
+        }
+
+        [Fact]
+        public void Sac_takes_the_whole_pressure_drop_and_litres_stay_litres_in_metric()
+        {
+            Settings.Default.GlobalUnit = 0;
+
+            // 100 psi a minute at a mean of 2 atmospheres.
+            Assert.Equal(50.0, DiveCalcs.Sac(2026, 2027, 3000, 2900, 1.0), 6);
+            Assert.Equal(10.0, new ConvertVolume(0, 30).Lit2CuFt(10), 6);
+        }
+
+        [Fact]
+        public void A_cleared_graph_keeps_no_statistics_of_the_dive_before()
+        {
+            var graph = new ProfileGraph();
+            graph.Add(new Sample { Depth = -20, Temperature = 10 });
+            graph.Clear();
+            graph.Add(new Sample { Depth = -5, Temperature = 20 });
+
+            Assert.Equal(new[] { 5.0, 5.0, 20.0 }, new[] { graph.MaxDepth, graph.AvgDepthCalc, graph.Mintemp });
         }
 
         [Fact]

@@ -36,7 +36,10 @@ namespace Logbook.Tests
             var device = NewDevice("50130002");
             File.WriteAllText(ResourcesLocation.HexFileDirectory + "fw.hex", ":00000001FF");
 
-            var result = Flash();
+            FlashingEventArgs result;
+            // Another program holding the file open for reading does not keep it from being flashed.
+            using (new FileStream(ResourcesLocation.HexFileDirectory + "fw.hex", FileMode.Open, FileAccess.Read, FileShare.Read))
+                result = Flash();
 
             Assert.True(result.Status);
             Assert.Equal("Done", result.Message);

@@ -1,5 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Logbook.Code.View;
 using Logbook.Code.View.Helpers;
 using Xunit;
 
@@ -28,6 +32,22 @@ namespace Logbook.Tests
             Assert.Contains("To: to@example.org", mail);
             Assert.Contains("Cc: cc@example.org", mail);
             Assert.Contains("Attachment: /data/Cobalt.zip", mail);
+        }
+
+        [Fact]
+        public void MailingAMissingDatabaseShowsTheErrorInsteadOfEndingTheProgram()
+        {
+            TestDatabase.UseNew();
+            ResourcesLocation.DataBaseName = "Missing.mdb";
+            var shown = 0;
+            using (var view = new MainView())
+            using (var closer = new Timer { Interval = 100 })
+            {
+                closer.Tick += (o, e) => { foreach (var form in Application.OpenForms.Cast<Form>().ToList()) { form.Close(); shown++; } };
+                closer.Start();
+                typeof(MainView).GetMethod("tsEmailDatabase_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { null, EventArgs.Empty });
+            }
+            Assert.NotEqual(0, shown);
         }
 
         [Fact]

@@ -94,6 +94,64 @@ namespace Logbook.Tests
             }
         }
 
+        private static object Field(MainView view, string name)
+        {
+            return typeof(MainView).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+        }
+
+        private static void Call(MainView view, string method, params object[] arguments)
+        {
+            typeof(MainView).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, arguments);
+        }
+
+        [Fact]
+        public void ComputerUsersWhoseDivesAreAllInTheTrashLeaveTheTree()
+        {
+            TestDatabase.UseNew();
+            foreach (var name in new[] { "Anna", "Ben" })
+            {
+                var diveId = TestDatabase.StoreDive(name, 1, new System.DateTime(2020, 5, 1, 10, 0, 0));
+                new UpdateDiveAsDeletedReader(diveId, 1, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType).ExecuteUpdate();
+            }
+            using (var view = new MainView())
+            {
+                typeof(MainView).GetField("_currentUserId", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(view, 1L);
+                Call(view, "FillTreeView");
+
+                var tree = (TreeView)Field(view, "tvInformationWindow");
+                Assert.Empty(tree.Nodes[0].Nodes);
+                Assert.Equal(2, tree.Nodes[1].Nodes.Count);
+            }
+        }
+
+        [Fact]
+        public void UnitMenuChecksTheChosenUnitsWhateverNodeIsSelected()
+        {
+            TestDatabase.UseNew();
+            using (var view = new MainView())
+            {
+                Call(view, "FillTreeView");
+                Call(view, "asOnCobaltToolStripMenuItem_Click", null, System.EventArgs.Empty);
+
+                Assert.True(((ToolStripMenuItem)Field(view, "asOnCobaltToolStripMenuItem")).Checked);
+            }
+        }
+
+        [Fact]
+        public void TheFlashButtonOpensTheFlashPanelAndTheDividerBesideLogoutDoesNot()
+        {
+            TestDatabase.UseNew();
+            using (var view = new MainView())
+            {
+                var panelGraph = (Panel)Field(view, "panelGraph");
+                ((ToolStripItem)Field(view, "toolStripSeparator6")).PerformClick();
+                Assert.DoesNotContain(panelGraph.Controls.Cast<Control>(), c => c is AtomicFlashPanel);
+
+                ((ToolStripItem)Field(view, "tsFlashUnit")).PerformClick();
+                Assert.Contains(panelGraph.Controls.Cast<Control>(), c => c is AtomicFlashPanel);
+            }
+        }
+
         [Fact]
         public void DiveGoesToTheTrashAndBack()
         {

@@ -29,11 +29,11 @@ namespace Logbook.Code.Controller.Entities
 
     public void Start(HexFileInfo HexFile)
     {
-      FileToFlash = HexFile;
-      // Only one flash runs at a time. A Start while busy reports failure at once and does not
-      // touch the device.
+      // Only one flash runs at a time. A Start while busy reports failure at once and touches
+      // neither the device nor the file of the running flash.
       if (!_bw.IsBusy)
       {
+        FileToFlash = HexFile;
         _bw.RunWorkerAsync();
       }
       else
@@ -55,7 +55,7 @@ namespace Logbook.Code.Controller.Entities
       var filename = FileToFlash.PathAndDir;
       try
       {
-        using (var d = new FileStream(filename, FileMode.Open))
+        using (var d = new FileStream(filename, FileMode.Open, FileAccess.Read))
         {
           var ret = UsbDao.FlashDiveComputer(d);
           d.Close();

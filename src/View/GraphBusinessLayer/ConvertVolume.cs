@@ -13,7 +13,7 @@ namespace Logbook.Code.View.GraphBusinessLayer
         }
 
         /// <summary>
-        /// Metric multiplies by 28.3168467 and imperial divides by it. So 10 gives 283.2 in metric
+        /// Metric keeps the litres and imperial divides by 28.3168467. So 10 gives 10 in metric
         /// and 0.353 in imperial.
         /// </summary>
         public double Lit2CuFt(double lit)
@@ -22,7 +22,7 @@ namespace Logbook.Code.View.GraphBusinessLayer
             {
                 Label = "Lit.";
                 Format = "0";
-                return lit * 28.3168467;
+                return lit;
             }
             else
             {

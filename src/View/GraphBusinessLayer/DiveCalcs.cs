@@ -39,7 +39,7 @@ namespace Logbook.Code.View.GraphBusinessLayer
             // The depths are in mbar. Their mean divided by 1013.25 gives atmospheres, so 3000 and
             // 3000 give 2.96.
             double d = (prevDepth + depth) / 2d / 1013.25;
-            double PressureDiff = (prevPressure - pressure) / 2d;
+            double PressureDiff = (prevPressure - pressure);
             return PressureDiff / time / d;
         }
 

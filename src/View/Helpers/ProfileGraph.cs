@@ -107,6 +107,9 @@ namespace Logbook.Code.View.Helpers
 		{
 			DivePoint.Clear();
             _gdschange.Clear();
+            MaxTOTU = MaxUsage = Maxtemp = Maxconsump = AvgDepthCalc = MaxDepth = 0;
+            Mintemp = Minconsump = 290;
+            AvgDepthIndex = 1;
 		}
 
         #region Implementierung von ICloneable
