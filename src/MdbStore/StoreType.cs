@@ -1,12 +1,11 @@
 namespace MdbStore
 {
     /// <summary>
-    /// The store the readers work on. NDsql names the same SQLite store as SQLITE.
+    /// The store the readers work on.
     /// </summary>
     public enum StoreType
     {
         SQLITE,
-        NDsql = SQLITE,
         MySql
     }
 }

@@ -698,14 +698,14 @@ namespace Logbook.Code.View
         {
             OpenFileDialog ofd = new OpenFileDialog();
             var initialDir = ResourcesLocation.DataBaseAbsolutePath;
-            // The NDsql store uses the same path with a .db extension in place of .mdb.
-            if (Program.DatabaseType == StoreType.NDsql)
+            // The SQLite store uses the same path with a .db extension in place of .mdb.
+            if (Program.DatabaseType == StoreType.SQLITE)
             {
                initialDir = initialDir.Replace(".mdb", ".db");    
             }
             ofd.InitialDirectory = initialDir;
 
-            ofd.Filter = Program.DatabaseType == StoreType.NDsql ? "db files (*.db)|*.db|All files (*.*)|*.*" : "mdb files (*.mdb)|*.mdb|All files (*.*)|*.*";
+            ofd.Filter = Program.DatabaseType == StoreType.SQLITE ? "db files (*.db)|*.db|All files (*.*)|*.*" : "mdb files (*.mdb)|*.mdb|All files (*.*)|*.*";
             ofd.FilterIndex = 1;
             ofd.RestoreDirectory = true;
 
@@ -729,7 +729,7 @@ namespace Logbook.Code.View
             var currentDatabase = ResourcesLocation.DataBaseAbsolutePath;
             var currentDatabaseName = ResourcesLocation.DataBaseName;
 
-            if (Program.DatabaseType == StoreType.NDsql)
+            if (Program.DatabaseType == StoreType.SQLITE)
             {
                 currentDatabase = currentDatabase.Replace(".mdb", ".db");
                 currentDatabaseName = currentDatabaseName.Replace(".mdb", ".db");
@@ -765,7 +765,7 @@ namespace Logbook.Code.View
             string zipCurrentDbStripped = string.Empty;
 
 
-            if (Program.DatabaseType == StoreType.NDsql)
+            if (Program.DatabaseType == StoreType.SQLITE)
             {
                 zipCurrentDbName = zipCurrentDbName.Replace(".mdb", ".db");
                 // The name is stripped of its extension: 3 characters for ".db", 4 for ".mdb". For
@@ -790,7 +790,7 @@ namespace Logbook.Code.View
 
                 using (var zipOutput = new ZipOutputStream(File.Create(zipDir + zipCurrentDbStripped + ".zip")))
                 {
-                    string tmpFile = zipDir + zipCurrentDbStripped + (Program.DatabaseType == StoreType.NDsql ? ".db" : ".mdb");
+                    string tmpFile = zipDir + zipCurrentDbStripped + (Program.DatabaseType == StoreType.SQLITE ? ".db" : ".mdb");
                     // Level 0 stores the file without compression.
                     zipOutput.SetLevel(0); // 0 - store only to 9 - means best compression
 
