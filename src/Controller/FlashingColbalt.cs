@@ -73,13 +73,11 @@ namespace Logbook.Code.Controller
             if ( e != null )
                 if ( e.Error != null )
                 {
-                    FlashingEventArgs ev = new FlashingEventArgs(false,e.Error.Message);
-                    OnRaiseCustomEvent (ev );
+                    OnRaiseCustomEvent (new FlashingEventArgs(false,e.Error.Message));
                 }
                 else
                 {
-                    FlashingEventArgs ev = new FlashingEventArgs ( true, "Done" );
-                    OnRaiseCustomEvent ( ev );
+                    OnRaiseCustomEvent ( new FlashingEventArgs ( true, "Done" ) );
                     
                 }
         }

@@ -56,7 +56,7 @@ namespace Logbook.Code.Controller
         {
             DeleteLoginReader ld = new DeleteLoginReader ( userId, ResourcesLocation.DataBaseAbsolutePath,
                                                               Program.DatabaseType );
-            var  r1 = ld.ExecuteUpdate ();
+            ld.ExecuteUpdate ();
             return true;
         }
 
@@ -67,8 +67,7 @@ namespace Logbook.Code.Controller
         public long AddNewuser(String name, String password)
         {
             InsertLoginReader il = new InsertLoginReader(name, password, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-            long rez = il.ExecuteInsert();
-            return rez;
+            return il.ExecuteInsert();
         }
     }
 }

@@ -34,15 +34,13 @@ namespace Logbook.Code.Controller
 
             // The header counts NumberMixes, NumberSwitches and Segments are copied as reported.
             // They are never compared with the lengths of these lists.
-            GenericDive generic = new GenericDive
+            return new GenericDive
                                   {
                                       DiveHeader = diveHeader,
                                       GasMixes = gasMix,
                                       DiveSegments = diveDataPoints,
                                       GasSwitches = switches
                                   };
-            return generic;
-           
         }
 
         private List<CobaltSwitch> ProcessSwitches (CobaltDiveRepresentation rawdive)
@@ -156,7 +154,7 @@ namespace Logbook.Code.Controller
             // Deleted and IsViewDeleted start false, and Id starts at 0 (UInt32.MinValue). This
             // method assigns no other Id. SerialNummer is stored as text, while Serial is copied
             // as read.
-            CobaltDiveHeader hdr = new CobaltDiveHeader
+            return new CobaltDiveHeader
                                    {
                                        AlertOnOffStatus = rawdive.Hdr.AlertOnOffStatus,
                                        AscentRateViolationFactor = rawdive.Hdr.AscentRateViolationFactor,
@@ -208,7 +206,6 @@ namespace Logbook.Code.Controller
                                        ViolationStatus = rawdive.Hdr.ViolationStatus,
                                        WorkLoad = rawdive.Hdr.WorkLoad
                                    };
-            return hdr;
         }
     }
 }

@@ -532,12 +532,12 @@ namespace Logbook.Code.Controller
                 if (item.Any())
                 {
                     UpdateNotesReader reader1 = new UpdateNotesReader(ItemTypes.Notes, diveId, notes, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                    var result1 = reader1.ExecuteUpdate();
+                    reader1.ExecuteUpdate();
                 }
                 else
                 {
                     InsertListItemReader reader1 = new InsertListItemReader(diveId, ItemTypes.Notes, notes, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                    var result1 = reader1.ExecuteInsert();
+                    reader1.ExecuteInsert();
                 }
             }
             else if (e.PropertyName == "SelectedBuddy")
@@ -557,7 +557,7 @@ namespace Logbook.Code.Controller
                     if (result3 == 0)
                     {
                         var reader3 = new InsertSelectedItemReader(ItemTypes.Buddy, (o as MetaDataProfile).DiveId, result2, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                        var result4 = reader3.ExecuteInsert();
+                        reader3.ExecuteInsert();
                     }
                 }
             }
@@ -575,7 +575,7 @@ namespace Logbook.Code.Controller
                 if (result3 == 0)
                 {
                     var reader3 = new InsertSelectedItemReader(ItemTypes.Location, (o as MetaDataProfile).DiveId, id, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                    var result4 = reader3.ExecuteInsert();
+                    reader3.ExecuteInsert();
                 }
                 
             }
@@ -591,7 +591,7 @@ namespace Logbook.Code.Controller
                 if (result3 == 0)
                 {
                     var reader3 = new InsertSelectedItemReader(ItemTypes.Site, (o as MetaDataProfile).DiveId, id, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                    var result4 = reader3.ExecuteInsert();
+                    reader3.ExecuteInsert();
                 }
                 
             }
@@ -611,7 +611,7 @@ namespace Logbook.Code.Controller
                 if (result3 == 0)
                 {
                     var reader3 = new InsertSelectedItemReader(ItemTypes.Visibility, (o as MetaDataProfile).DiveId, id, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                    var result4 = reader3.ExecuteInsert();
+                    reader3.ExecuteInsert();
                 }
                 
             }
@@ -629,7 +629,7 @@ namespace Logbook.Code.Controller
                 if (result3 == 0)
                 {
                     var reader3 = new InsertSelectedItemReader(ItemTypes.Weather, (o as MetaDataProfile).DiveId, id, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                    var result4 = reader3.ExecuteInsert();
+                    reader3.ExecuteInsert();
                 }
                 
             }
@@ -646,7 +646,7 @@ namespace Logbook.Code.Controller
                 var index = e.NewIndex;
                 var value = (o as BindingList<string>)[index];
                 var reader = new InsertListItemReader(-1, ItemTypes.Buddy, value, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                var result = reader.ExecuteUpdate();
+                reader.ExecuteUpdate();
             }
         }
 
@@ -657,7 +657,7 @@ namespace Logbook.Code.Controller
                 var index = e.NewIndex;
                 var value = (o as BindingList<string>)[index];
                 var reader = new InsertListItemReader(-1, ItemTypes.Location, value, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                var result = reader.ExecuteUpdate();
+                reader.ExecuteUpdate();
             }
         }
 
@@ -668,7 +668,7 @@ namespace Logbook.Code.Controller
                 var index = e.NewIndex;
                 var value = (o as BindingList<string>)[index];
                 var reader = new InsertListItemReader(-1, ItemTypes.Site, value, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                var result = reader.ExecuteUpdate();
+                reader.ExecuteUpdate();
             }
         }
 
@@ -681,7 +681,7 @@ namespace Logbook.Code.Controller
                 // Escaped on MySql so it matches the form the weather selection lookup uses.
                 var v = (Program.DatabaseType == StoreType.MySql) ? AddSlashes(value) : value;
                 var reader = new InsertListItemReader(-1, ItemTypes.Weather, v, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                var result = reader.ExecuteUpdate();
+                reader.ExecuteUpdate();
             }
         }
 
@@ -693,7 +693,7 @@ namespace Logbook.Code.Controller
                 var value = (o as BindingList<string>)[index];
                 var v = (Program.DatabaseType == StoreType.MySql) ? AddSlashes(value) : value;
                 var reader = new InsertListItemReader(-1, ItemTypes.Visibility, v, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                var result = reader.ExecuteUpdate();
+                reader.ExecuteUpdate();
             }
         }
         

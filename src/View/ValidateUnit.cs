@@ -25,27 +25,22 @@ namespace Logbook.Code.View
 		
 		private static string partial(byte[] serialnr, int offset)
 		{
-			string temp = new String(new char[]{(char)serialnr[offset], (char)serialnr[1+offset]});
-			return temp;
+			return new String(new char[]{(char)serialnr[offset], (char)serialnr[1+offset]});
 		}
 
 		private static int GetWeek(byte[] serialnr)
 		{
-			Int16 Week = System.Convert.ToInt16(partial(serialnr, 0));
-			return (int)Week;
+			return System.Convert.ToInt16(partial(serialnr, 0));
 		}
 		
 		private static int GetYear(byte[] serialnr)
 		{
-			Int16 Year = System.Convert.ToInt16(partial(serialnr, 2));
-			return (int)Year;
+			return System.Convert.ToInt16(partial(serialnr, 2));
 		}
 		
 		private static int GetSeries(byte[] serialnr)
 		{
-			string is_in = partial(serialnr, 4) + partial(serialnr, 6);
-			int result = System.Convert.ToInt16(is_in);
-			return result;
+			return System.Convert.ToInt16(partial(serialnr, 4) + partial(serialnr, 6));
 		}
 
 

@@ -80,13 +80,11 @@ namespace Logbook.Code.Controller.Entities
       {
         if (e.Error != null)
         {
-          var errorargs = new FlashingEventArgs(false, e.Error.Message);
-          OnRaiseCustomEvent(errorargs);
+          OnRaiseCustomEvent(new FlashingEventArgs(false, e.Error.Message));
         }
         else
         {
-          var errorargs2 = new FlashingEventArgs(true, "Done");
-          OnRaiseCustomEvent(errorargs2);
+          OnRaiseCustomEvent(new FlashingEventArgs(true, "Done"));
         }
       }
     }

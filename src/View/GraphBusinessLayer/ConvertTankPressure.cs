@@ -18,7 +18,7 @@ namespace Logbook.Code.View.GraphBusinessLayer
             {
                 Label = "Bar";
                 Format = "0.0";
-                return psi *= 0.068947;
+                return psi * 0.068947;
             }
             else
             {

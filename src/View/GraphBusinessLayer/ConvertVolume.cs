@@ -42,7 +42,7 @@ namespace Logbook.Code.View.GraphBusinessLayer
             TankSize = tankSize;
             TankPressure = tankPressure;
 
-            if ((int) CurrentUnit(DcUnits.Volume) == (int) Controller.Enumerations.Units.Metric && TankPressure == 0.0)
+            if (CurrentUnit(DcUnits.Volume) == Controller.Enumerations.Units.Metric && TankPressure == 0.0)
             {
                 return TankSize * 10;
             }

@@ -18,9 +18,8 @@ namespace Logbook.Code.View.Helpers
             ds.Tables.Add(t);
 
             //add a column to table for each public property on T
-            foreach (PropertyInfo propInfo in elementType.GetProperties())
+            foreach (PropertyInfo info in elementType.GetProperties())
             {
-                PropertyInfo info = propInfo;
                 // DataColumn rejects Nullable types, so int? becomes int; null values are stored
                 // as DBNull below.
                 Type ColType = Nullable.GetUnderlyingType(info.PropertyType) ?? info.PropertyType;
@@ -33,9 +32,8 @@ namespace Logbook.Code.View.Helpers
             {
                 DataRow row = t.NewRow();
 
-                foreach (PropertyInfo propInfo in elementType.GetProperties())
+                foreach (PropertyInfo info in elementType.GetProperties())
                 {
-                    PropertyInfo info = propInfo;
                     row[info.Name] = info.GetValue(item, null) ?? DBNull.Value;
                 }
 
