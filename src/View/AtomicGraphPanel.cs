@@ -142,12 +142,12 @@ namespace Logbook.Code.View
       if (i == 0)
       {
         item = YaxisConfiguration.Items[0];
-        units = (int)item.currentUnits == 0 ? "m" : "ft";
+        units = item.currentUnits == Controller.Enumerations.Units.Metric ? "m" : "ft";
       }
       else
       {
         item = YaxisConfiguration.Items[i - 1];
-        units = (int)item.currentUnits == 0 ? item.MetricUnitsText : item.ImperialUnitsText;
+        units = item.currentUnits == Controller.Enumerations.Units.Metric ? item.MetricUnitsText : item.ImperialUnitsText;
       }
       switch ((Yaxis)curve.Tag)
       {

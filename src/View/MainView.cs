@@ -7,6 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
 using Logbook.Code.Controller;
+using Logbook.Code.Controller.Enumerations;
 using Logbook.Code.Controller.Entities;
 using Logbook.Code.View.Helpers;
 using Logbook.Properties;
@@ -834,9 +835,7 @@ namespace Logbook.Code.View
 
         private void forcedMetricToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // GlobalUnit 0 is forced metric, 1 is forced imperial and 2 is the units as stored on
-            // the dive computer.
-            Settings.Default.GlobalUnit = 0;
+            Settings.Default.GlobalUnit = (int)Units.Metric;
             Settings.Default.Save();
             fillmenuUnits();
 
@@ -872,7 +871,7 @@ namespace Logbook.Code.View
 
         private void forcedImperialToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Settings.Default.GlobalUnit = 1;
+            Settings.Default.GlobalUnit = (int)Units.Imperial;
             Settings.Default.Save();
             fillmenuUnits();
 
@@ -906,7 +905,7 @@ namespace Logbook.Code.View
 
         private void asOnCobaltToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Settings.Default.GlobalUnit = 2;
+            Settings.Default.GlobalUnit = (int)Units.AsOnDiveComputer;
             Settings.Default.Save();
             fillmenuUnits();
             
@@ -937,8 +936,8 @@ namespace Logbook.Code.View
         }
 
         /// <summary>
-        /// Exactly one unit item is checked for values 0 to 2. Any other value leaves all three
-        /// unchecked.
+        /// Exactly one unit item is checked for each value of Units. Any other value leaves all
+        /// three unchecked.
         /// </summary>
         private void fillmenuUnits()
         {
@@ -947,13 +946,13 @@ namespace Logbook.Code.View
             asOnCobaltToolStripMenuItem.Checked = false;
             switch (Settings.Default.GlobalUnit)
             {
-                case 0:
+                case (int)Units.Metric:
                     forcedMetricToolStripMenuItem.Checked = true;
                     break;
-                case 1:
+                case (int)Units.Imperial:
                     forcedImperialToolStripMenuItem.Checked = true;
                     break;
-                case 2:
+                case (int)Units.AsOnDiveComputer:
                     asOnCobaltToolStripMenuItem.Checked = true;
                     break;
             }
