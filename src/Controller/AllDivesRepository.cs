@@ -16,10 +16,10 @@ namespace Logbook.Code.Controller
         /// </summary>
         public static List<DiveHeader> AllDiveHeaders(long userid)
         {
-            var test = new AllDiveHeadersReader(userid, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-            var xx = test.Execute();
+            var reader = new AllDiveHeadersReader(userid, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
+            var headers = reader.Execute();
             var ret = new List<DiveHeader>();
-            foreach (var dive in xx)
+            foreach (var dive in headers)
             {
                 var dh = new DiveHeader();
                 dh.DuckCopyShallow(dive);

@@ -382,16 +382,16 @@ namespace Logbook.Code.Controller
             return 0;
         }
 
-        static int GetSelectedSites(BindingList<string> locations)
+        static int GetSelectedSites(BindingList<string> sites)
         {
-            if (!locations.Any())
+            if (!sites.Any())
                 return 0;
             ItemReader reader = new ItemReader(DiveId, ItemTypes.Site, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
             var site = reader.Execute();
 
             string s = site.Any() ? site[0] : "";
             int i = 0;
-            foreach (var loc in locations)
+            foreach (var loc in sites)
             {
                 if (loc == s)
                 {
@@ -531,13 +531,13 @@ namespace Logbook.Code.Controller
                 // Updates the existing notes row when one is found and inserts one otherwise.
                 if (item.Any())
                 {
-                    UpdateNotesReader reader1 = new UpdateNotesReader(ItemTypes.Notes, diveId, notes, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                    reader1.ExecuteUpdate();
+                    UpdateNotesReader updateReader = new UpdateNotesReader(ItemTypes.Notes, diveId, notes, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
+                    updateReader.ExecuteUpdate();
                 }
                 else
                 {
-                    InsertListItemReader reader1 = new InsertListItemReader(diveId, ItemTypes.Notes, notes, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                    reader1.ExecuteInsert();
+                    InsertListItemReader insertReader = new InsertListItemReader(diveId, ItemTypes.Notes, notes, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
+                    insertReader.ExecuteInsert();
                 }
             }
             else if (e.PropertyName == "SelectedBuddy")
@@ -547,17 +547,17 @@ namespace Logbook.Code.Controller
                 // The selection is stored by item id. The name is looked up first, then the dive's
                 // row is updated. If zero rows are updated, no row existed, so one is inserted.
                 var buddyReader = new SelectedListReader((int)ItemTypes.Buddy, buddyList[buddyIndex], ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                var result1 = buddyReader.Execute();
+                var results = buddyReader.Execute();
                 // If the name is not found, nothing is saved for the buddy.
-                if (result1.Any())
+                if (results.Any())
                 {
-                    var result2 = result1[0];
-                    var reader2 = new UpdateSelectedItemReader(ItemTypes.Buddy, (o as MetaDataProfile).DiveId, result2, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                    var result3 = reader2.ExecuteUpdate();
-                    if (result3 == 0)
+                    var id = results[0];
+                    var updateReader = new UpdateSelectedItemReader(ItemTypes.Buddy, (o as MetaDataProfile).DiveId, id, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
+                    var rowsUpdated = updateReader.ExecuteUpdate();
+                    if (rowsUpdated == 0)
                     {
-                        var reader3 = new InsertSelectedItemReader(ItemTypes.Buddy, (o as MetaDataProfile).DiveId, result2, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                        reader3.ExecuteInsert();
+                        var insertReader = new InsertSelectedItemReader(ItemTypes.Buddy, (o as MetaDataProfile).DiveId, id, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
+                        insertReader.ExecuteInsert();
                     }
                 }
             }
@@ -570,12 +570,12 @@ namespace Logbook.Code.Controller
                 // results[0] requires the lookup to find the selected name and throws when it does
                 // not. Site, visibility and weather work the same way.
                 var id = results[0];
-                var reader2 = new UpdateSelectedItemReader(ItemTypes.Location, (o as MetaDataProfile).DiveId, id, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                var result3 = reader2.ExecuteUpdate();
-                if (result3 == 0)
+                var updateReader = new UpdateSelectedItemReader(ItemTypes.Location, (o as MetaDataProfile).DiveId, id, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
+                var rowsUpdated = updateReader.ExecuteUpdate();
+                if (rowsUpdated == 0)
                 {
-                    var reader3 = new InsertSelectedItemReader(ItemTypes.Location, (o as MetaDataProfile).DiveId, id, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                    reader3.ExecuteInsert();
+                    var insertReader = new InsertSelectedItemReader(ItemTypes.Location, (o as MetaDataProfile).DiveId, id, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
+                    insertReader.ExecuteInsert();
                 }
                 
             }
@@ -586,12 +586,12 @@ namespace Logbook.Code.Controller
                 var localReader = new SelectedListReader((int)ItemTypes.Site, localList[localIndex], ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
                 var results = localReader.Execute();
                 var id = results[0];
-                var reader2 = new UpdateSelectedItemReader(ItemTypes.Site, (o as MetaDataProfile).DiveId, id, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                var result3 = reader2.ExecuteUpdate();
-                if (result3 == 0)
+                var updateReader = new UpdateSelectedItemReader(ItemTypes.Site, (o as MetaDataProfile).DiveId, id, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
+                var rowsUpdated = updateReader.ExecuteUpdate();
+                if (rowsUpdated == 0)
                 {
-                    var reader3 = new InsertSelectedItemReader(ItemTypes.Site, (o as MetaDataProfile).DiveId, id, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                    reader3.ExecuteInsert();
+                    var insertReader = new InsertSelectedItemReader(ItemTypes.Site, (o as MetaDataProfile).DiveId, id, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
+                    insertReader.ExecuteInsert();
                 }
                 
             }
@@ -606,12 +606,12 @@ namespace Logbook.Code.Controller
                 var localReader = new SelectedListReader((int)ItemTypes.Visibility, item, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
                 var results = localReader.Execute();
                 var id = results[0];
-                var reader2 = new UpdateSelectedItemReader(ItemTypes.Visibility, (o as MetaDataProfile).DiveId, id, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                var result3 = reader2.ExecuteUpdate();
-                if (result3 == 0)
+                var updateReader = new UpdateSelectedItemReader(ItemTypes.Visibility, (o as MetaDataProfile).DiveId, id, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
+                var rowsUpdated = updateReader.ExecuteUpdate();
+                if (rowsUpdated == 0)
                 {
-                    var reader3 = new InsertSelectedItemReader(ItemTypes.Visibility, (o as MetaDataProfile).DiveId, id, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                    reader3.ExecuteInsert();
+                    var insertReader = new InsertSelectedItemReader(ItemTypes.Visibility, (o as MetaDataProfile).DiveId, id, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
+                    insertReader.ExecuteInsert();
                 }
                 
             }
@@ -624,12 +624,12 @@ namespace Logbook.Code.Controller
                 var localReader = new SelectedListReader((int)ItemTypes.Weather,item, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
                 var results = localReader.Execute();
                 var id = results[0];
-                var reader2 = new UpdateSelectedItemReader(ItemTypes.Weather, (o as MetaDataProfile).DiveId, id, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                var result3 = reader2.ExecuteUpdate();
-                if (result3 == 0)
+                var updateReader = new UpdateSelectedItemReader(ItemTypes.Weather, (o as MetaDataProfile).DiveId, id, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
+                var rowsUpdated = updateReader.ExecuteUpdate();
+                if (rowsUpdated == 0)
                 {
-                    var reader3 = new InsertSelectedItemReader(ItemTypes.Weather, (o as MetaDataProfile).DiveId, id, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
-                    reader3.ExecuteInsert();
+                    var insertReader = new InsertSelectedItemReader(ItemTypes.Weather, (o as MetaDataProfile).DiveId, id, ResourcesLocation.DataBaseAbsolutePath, Program.DatabaseType);
+                    insertReader.ExecuteInsert();
                 }
                 
             }

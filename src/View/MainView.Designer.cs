@@ -31,7 +31,7 @@ namespace Logbook.Code.View
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.logoutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.loadBatabaseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.loadDatabaseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.backupDatabaseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -191,7 +191,7 @@ namespace Logbook.Code.View
             this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.logoutToolStripMenuItem,
             this.toolStripSeparator1,
-            this.loadBatabaseToolStripMenuItem,
+            this.loadDatabaseToolStripMenuItem,
             this.backupDatabaseToolStripMenuItem,
             this.toolStripSeparator2,
             this.exitToolStripMenuItem});
@@ -211,12 +211,12 @@ namespace Logbook.Code.View
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new System.Drawing.Size(160, 6);
             // 
-            // loadBatabaseToolStripMenuItem
+            // loadDatabaseToolStripMenuItem
             // 
-            this.loadBatabaseToolStripMenuItem.Name = "loadBatabaseToolStripMenuItem";
-            this.loadBatabaseToolStripMenuItem.Size = new System.Drawing.Size(163, 22);
-            this.loadBatabaseToolStripMenuItem.Text = "Load Database";
-            this.loadBatabaseToolStripMenuItem.Click += new System.EventHandler(this.tsAddDatabase_Click);
+            this.loadDatabaseToolStripMenuItem.Name = "loadDatabaseToolStripMenuItem";
+            this.loadDatabaseToolStripMenuItem.Size = new System.Drawing.Size(163, 22);
+            this.loadDatabaseToolStripMenuItem.Text = "Load Database";
+            this.loadDatabaseToolStripMenuItem.Click += new System.EventHandler(this.tsAddDatabase_Click);
             // 
             // backupDatabaseToolStripMenuItem
             // 
@@ -526,7 +526,7 @@ namespace Logbook.Code.View
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem loadBatabaseToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem loadDatabaseToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem backupDatabaseToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;

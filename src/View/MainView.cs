@@ -30,7 +30,7 @@ namespace Logbook.Code.View
 
         private int OldSplitDistance;
 
-        private TreeNode trashNod;
+        private TreeNode trashNode;
 
         #endregion Private Fields 
 
@@ -309,7 +309,7 @@ namespace Logbook.Code.View
             tvInformationWindow.Nodes.Add(UserTreeNode);
 
             var allDives = AllDivesRepository.AllDiveHeaders(CurrentUserId);
-            trashNod = new TreeNode
+            trashNode = new TreeNode
                                  {
                                      Text = Program.Language.GetValue("Trash"),
                                      ImageIndex = 3,
@@ -361,7 +361,7 @@ namespace Logbook.Code.View
                     {
                         var conv = new DiveConversions(diveId.Units, diveId.Frequency);
                         var date = conv.FormatDateTime(diveId.StartDiveTime);
-                        var NodegDiveHeader = new TreeNode
+                        var NodeDiveHeader = new TreeNode
                                                    {
                                                        Text = Convert.ToString(diveId.DiveNumber) + ". " + Convert.ToString(date),
                                                        ImageIndex = 5,
@@ -372,13 +372,13 @@ namespace Logbook.Code.View
                         // trash icon switches from index 3 (empty) to index 4 (full).
                         if (diveId.Deleted)
                         {
-                            trashNod.ImageIndex = 4;
-                            trashNod.SelectedImageIndex = 4;
-                            trashNod.Nodes.Add(NodegDiveHeader);
+                            trashNode.ImageIndex = 4;
+                            trashNode.SelectedImageIndex = 4;
+                            trashNode.Nodes.Add(NodeDiveHeader);
                         }
                         else
                         {
-                            nodeSerial.Nodes.Add(NodegDiveHeader);
+                            nodeSerial.Nodes.Add(NodeDiveHeader);
                         }
                     }
                     // A serial whose dives are all in the trash gets no node of its own.
@@ -407,7 +407,7 @@ namespace Logbook.Code.View
             }
             // The trash is added last, so it is always the second root node and Nodes[0] is always
             // the login-user node.
-            tvInformationWindow.Nodes.Add(trashNod);
+            tvInformationWindow.Nodes.Add(trashNode);
             tvState.RestoreTreeView(tvInformationWindow, "");
             // When nothing is selected, the login-user root is selected and the lower info pane is
             // collapsed, as a click on that node does.
@@ -457,15 +457,15 @@ namespace Logbook.Code.View
 
                 // The trash icon is refreshed on each click so it reflects the current contents
                 // after drag and drop.
-                if (trashNod.Nodes.Count > 0)
+                if (trashNode.Nodes.Count > 0)
                 {
-                    trashNod.SelectedImageIndex = 4;
-                    trashNod.ImageIndex = 4;
+                    trashNode.SelectedImageIndex = 4;
+                    trashNode.ImageIndex = 4;
                 }
                 else
                 {
-                    trashNod.SelectedImageIndex = 3;
-                    trashNod.ImageIndex = 3;
+                    trashNode.SelectedImageIndex = 3;
+                    trashNode.ImageIndex = 3;
                 }
                 Cursor.Current = Cursors.Default;
             }
@@ -652,13 +652,13 @@ namespace Logbook.Code.View
                 // The download panel is created once per login. Its PropertyChanged event rebuilds the tree
                 // so new dives show up.
                 DownloadDivesPanel = new DownloadDivesPanel(CurrentUserId);
-                DownloadDivesPanel.PropertyChanged += test;
+                DownloadDivesPanel.PropertyChanged += DownloadDivesPanel_PropertyChanged;
             }
 
             panelGraph.Controls.Add(DownloadDivesPanel);
         }
 
-        private void test(object o, PropertyChangedEventArgs e)
+        private void DownloadDivesPanel_PropertyChanged(object o, PropertyChangedEventArgs e)
         {
             FillTreeView();
         }
@@ -995,7 +995,7 @@ namespace Logbook.Code.View
         {
             logoutToolStripMenuItem.Text = Program.Language.GetValue("Logout");
             fileToolStripMenuItem.Text = Program.Language.GetValue("File");
-            loadBatabaseToolStripMenuItem.Text = Program.Language.GetValue("LoadDatabase");
+            loadDatabaseToolStripMenuItem.Text = Program.Language.GetValue("LoadDatabase");
             backupDatabaseToolStripMenuItem.Text = Program.Language.GetValue("BackupDatabase");
             exitToolStripMenuItem.Text = Program.Language.GetValue("Exit");
             toolsToolStripMenuItem.Text = Program.Language.GetValue("Tools");

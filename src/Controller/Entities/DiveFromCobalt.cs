@@ -89,9 +89,9 @@ namespace Logbook.Code.Controller.Entities
         throw new InvalidDiveDataException("Invalid Diveheader");
       // Pinning stops the GC moving the array while PtrToStructure copies from its address.
       var handle = GCHandle.Alloc(bytes, GCHandleType.Pinned);
-      var stuff = (T)Marshal.PtrToStructure(handle.AddrOfPinnedObject(), typeof(T));
+      var structure = (T)Marshal.PtrToStructure(handle.AddrOfPinnedObject(), typeof(T));
       handle.Free();
-      return stuff;
+      return structure;
     }
   }
 }

@@ -9,7 +9,7 @@ namespace Logbook.Code.Controller.Entities {
     public class Header {
         private ulong myId, myFlag, myLastDivePtr, myNextDivePtr;
         private bool myDeleted, myView;
-        private string myName;
+        private string mySerialNummer;
         private DateTime myStart;
         private int myTemp;
         private byte myStoreFrequency;
@@ -260,8 +260,8 @@ namespace Logbook.Code.Controller.Entities {
         /// other.
         /// </summary>
         public string SerialNummer {
-            get { return myName; }
-            set { myName = value; }
+            get { return mySerialNummer; }
+            set { mySerialNummer = value; }
         }
 
         public bool IsViewDeleted {
