@@ -5,6 +5,8 @@ namespace Logbook.Code.DiveCalculations
 {
     /// <summary>
     /// Logbook.Code.DiveCalculations.DcUnits
+    /// Members are distinct powers of two, so they can be combined with bitwise OR. No member
+    /// is 0, so default(DcUnits) has no name.
     /// </summary>
     public enum DcUnits
     {
@@ -24,10 +26,6 @@ namespace Logbook.Code.DiveCalculations
         /// Metric l/imp Cuft
         /// </summary>
         Volume = 8,
-        /// <summary>
-        /// Members are distinct powers of two, so they can be combined with bitwise OR. No member
-        /// is 0, so default(DcUnits) has no name.
-        /// </summary>
         TimeFormat = 16,
         /// <summary>
         /// Date Format (dd/MM/yyyy, MM/dd/yyyy, yyyy/MM/dd)

@@ -5,6 +5,9 @@ namespace Logbook.Code.View.GraphBusinessLayer
 {
     /// <summary>
     /// Logbook.Code.View.GraphBusinessLayer.DcUnits
+    /// This has the same name and values as Logbook.Code.DiveCalculations.DcUnits. A cast
+    /// between the two keeps the meaning, and a file importing both namespaces must qualify the
+    /// name.
     /// </summary>
     public enum DcUnits
     {
@@ -24,11 +27,6 @@ namespace Logbook.Code.View.GraphBusinessLayer
         /// Metric l/imp Cuft
         /// </summary>
         Volume = 8,
-        /// <summary>
-        /// This has the same name and values as Logbook.Code.DiveCalculations.DcUnits. A cast
-        /// between the two keeps the meaning, and a file importing both namespaces must qualify the
-        /// name.
-        /// </summary>
         TimeFormat = 16,
         /// <summary>
         /// Date Format (dd/MM/yyyy, MM/dd/yyyy, yyyy/MM/dd)

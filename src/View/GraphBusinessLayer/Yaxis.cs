@@ -4,12 +4,10 @@ namespace Logbook.Code.View.GraphBusinessLayer
 {
     /// <summary>
     /// Logbook.Code.View.GraphBusinessLayer.Yaxis
+    /// The values run 0 to 9 with no gaps, so each axis can index a ten-slot array.
     /// </summary>
     public enum Yaxis
     {
-        /// <summary>
-        /// The values run 0 to 9 with no gaps, so each axis can index a ten-slot array.
-        /// </summary>
         Temperature = 0,
         PPO2 = 1,
         RMV = 2,

@@ -4,13 +4,11 @@ namespace Logbook.Code.View.Helpers
 {
     /// <summary>
     /// Logbook.Code.View.Helpers.Sample
+    /// Sample is a value type, so changing a copy taken from a collection leaves the stored
+    /// sample unchanged.
     /// </summary>
     public struct Sample
     {
-        /// <summary>
-        /// Sample is a value type, so changing a copy taken from a collection leaves the stored
-        /// sample unchanged.
-        /// </summary>
         public double Time;
         public double Depth;
         public double Temperature;
